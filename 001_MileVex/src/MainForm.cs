@@ -15,6 +15,146 @@ namespace MileVex
 	public partial class MainForm : Form
 	{
 
+		#region Construction
+		private CSDocument formDocument = new CSDocument();
+		private string StartUpXml = Application.StartupPath + @"\StartUp.xml";
+		private StringFormat sfLeft = new StringFormat() { Alignment = StringAlignment.Near };
+		private StringFormat sfCenter = new StringFormat() { Alignment = StringAlignment.Center };
+		private StringFormat sfRight = new StringFormat() { Alignment = StringAlignment.Far };
+		private int CurrentIndex;
+		private ArrayList printImageList = new ArrayList();
+		private System.Drawing.Printing.PageSettings pgSettings;
+		private System.Drawing.Printing.PrinterSettings prtSettings;
+
+		/// <summary>
+		/// formDocument exists before InitializeComponent, so the designer's values reach it through
+		/// the handlers. The combos are filled here, then the startup file, if any, is restored.
+		/// </summary>
+		public MainForm()
+		{
+			InitializeComponent();
+
+			comboBoxUnits.Items.AddRange(Enum.GetNames(typeof(DOCUMENT_UNITS)));
+			comboBoxDirection.Items.AddRange(Enum.GetNames(typeof(DIRECTION)));
+			comboBoxBackgroundImagePosition.Items.AddRange(Enum.GetNames(typeof(IMAGEPOSITION)));
+			foreach (ComboBox combo in new ComboBox[] { comboBoxCaptionAlignment, comboBoxHeaderAlignment, comboBoxFooterAlignment })
+			{
+				combo.Items.AddRange(Enum.GetNames(typeof(TEXTALIGNMENT)));
+				combo.Text = "Center";
+			}
+			foreach (ComboBox combo in new ComboBox[] { comboBoxCaptionFont, comboBoxHeaderFont, comboBoxFooterFont })
+			{
+				foreach (FontFamily family in FontFamily.Families)
+					combo.Items.Add(family.Name);
+			}
+			foreach (ComboBox combo in new ComboBox[] { comboBoxCaptionSize, comboBoxHeaderSize, comboBoxFooterSize })
+			{
+				foreach (int size in Enum.GetValues(typeof(FONTSIZES)))
+					combo.Items.Add("" + size);
+				combo.Text = "10";
+			}
+			foreach (ComboBox combo in new ComboBox[] { comboBoxCaptionStyle, comboBoxHeaderStyle, comboBoxFooterStyle })
+			{
+				combo.Items.AddRange(Enum.GetNames(typeof(FontStyle)));
+				combo.Text = "Regular";
+			}
+			comboBoxCaptionFont.Text = comboBoxHeaderFont.Text = comboBoxFooterFont.Text = FontFamily.GenericSansSerif.Name;
+			comboBoxUnits.Text = "INCHES";
+			comboBoxDirection.Text = "Across";
+			comboBoxBackgroundImagePosition.Text = "Center";
+			comboBoxBackgroundImage.SelectedIndex = 0;
+
+			InitCaptionContextmenu();
+			prtSettings = printDocument1.PrinterSettings;
+			pgSettings = new System.Drawing.Printing.PageSettings(prtSettings);
+
+			if (File.Exists(StartUpXml))
+			{
+				XmlSerializer serializer = new XmlSerializer(typeof(CSDocument));
+				TextReader reader = new StreamReader(StartUpXml);
+				formDocument = (CSDocument)serializer.Deserialize(reader);
+				reader.Close();
+				RestoreForm(formDocument);
+			}
+			UpdateStatus();
+		}
+
+		/// <summary>
+		/// Shows how many files are in the list and how many sheets they fill.
+		/// </summary>
+		private void UpdateStatus()
+		{
+			labelFiles.Text = listView1.Items.Count + " files, " + PagesRequiredAsString + " pages";
+		}
+
+		private void addFilesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openDlg = new OpenFileDialog();
+			openDlg.Filter		= "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.jpe;*.png;*.tif;*.tiff|All files|*.*";
+			openDlg.Multiselect	= true;
+
+			if ( openDlg.ShowDialog() == DialogResult.OK )
+			{
+				AddFiles(openDlg.FileNames);
+			}
+		}
+
+		/// <summary>
+		/// Each file is listed by its name and keeps its full path in the item's Tag.
+		/// </summary>
+		private void AddFiles(string[] files)
+		{
+			foreach (string file in files)
+			{
+				listView1.Items.Add(Path.GetFileName(file)).Tag = file;
+			}
+			UpdateStatus();
+		}
+
+		private void panelCaptionColor_Click(object sender, EventArgs e)
+		{
+			Panel p = sender as Panel;
+			ColorDialog colorDlg = new ColorDialog();
+			colorDlg.Color = p.BackColor;
+			if ( colorDlg.ShowDialog() == DialogResult.OK )
+			{
+				p.BackColor = colorDlg.Color;
+			}
+		}
+
+		/// <summary>
+		/// One handler serves the font, style and size combos of caption, header and footer. While
+		/// one of the three is still empty or unparseable, the previous font stays.
+		/// </summary>
+		private void comboBoxCaptionFont_TextChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (sender == comboBoxCaptionFont || sender == comboBoxCaptionStyle || sender == comboBoxCaptionSize)
+					formDocument.CaptionFont = NewFont(comboBoxCaptionFont, comboBoxCaptionStyle, comboBoxCaptionSize);
+				else if (sender == comboBoxHeaderFont || sender == comboBoxHeaderStyle || sender == comboBoxHeaderSize)
+					formDocument.HeaderFont = NewFont(comboBoxHeaderFont, comboBoxHeaderStyle, comboBoxHeaderSize);
+				else
+					formDocument.FooterFont = NewFont(comboBoxFooterFont, comboBoxFooterStyle, comboBoxFooterSize);
+			}
+			catch
+			{
+			}
+		}
+
+		private static Font NewFont(ComboBox family, ComboBox style, ComboBox size)
+		{
+			return new Font(family.Text, float.Parse(size.Text), (FontStyle)Enum.Parse(typeof(FontStyle), style.Text));
+		}
+
+		private void buttonSwap_Click(object sender, EventArgs e)
+		{
+			string width = textBoxDocumentWidth.Text;
+			textBoxDocumentWidth.Text = textBoxDocumentHeight.Text;
+			textBoxDocumentHeight.Text = width;
+		}
+		#endregion
+
 		#region Preview Events
 		/// <summary>
 		/// CancelAsync only requests a stop. The UI is restored immediately, without waiting for
@@ -63,6 +203,29 @@ namespace MileVex
 			// start the background processing thread
 			object[] args = new object[] { selectedImages, document };
 			backgroundWorker1.RunWorkerAsync(args);
+		}
+
+		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			object[] args = e.Argument as object[];
+			e.Result = GenerateContact(args[0] as Queue<string>, args[1] as CSDocument);
+			e.Cancel = backgroundWorker1.CancellationPending;
+		}
+
+		/// <summary>
+		/// Restores the form as a cancel does, then shows the sheet on the Preview tab.
+		/// </summary>
+		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			toggleButtonPreview_OnCancel(sender, e);
+			toggleButtonPreview.Reset();
+			if (e.Error == null && !e.Cancelled)
+			{
+				if (pictureBoxPreview.Image != null)
+					pictureBoxPreview.Image.Dispose();
+				pictureBoxPreview.Image = e.Result as Image;
+				tabControl1.SelectedTab = tabPagePreview;
+			}
 		}
 
 		#endregion
@@ -212,6 +375,131 @@ namespace MileVex
 		private void RemoveTopOfQueue( string filename )
 		{
 			listView1.Items[0].Remove();
+		}
+
+		/// <summary>
+		/// Draws one sheet from up to Rows × Columns files taken off the queue: background, header
+		/// and footer bands inside the margins, then the grid of images with their captions.
+		/// </summary>
+		private static Image GenerateContact(Queue<string> files, CSDocument doc)
+		{
+			Bitmap sheet = new Bitmap(doc.DocumentWidthInPixels, doc.DocumentHeightInPixels);
+			sheet.SetResolution(doc.ResolutionInPerInch, doc.ResolutionInPerInch);
+			using (Graphics g = Graphics.FromImage(sheet))
+			{
+				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+				g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+				g.Clear(doc.BackgroundColor);
+				if (!string.IsNullOrEmpty(doc.BackgroundImage))
+				{
+					using (Image background = Image.FromFile(doc.BackgroundImage))
+					{
+						if (doc.BackgroundImagePosition == IMAGEPOSITION.Tile)
+						{
+							using (TextureBrush brush = new TextureBrush(background))
+								g.FillRectangle(brush, 0, 0, sheet.Width, sheet.Height);
+						}
+						else if (doc.BackgroundImagePosition == IMAGEPOSITION.Center)
+							g.DrawImage(background, (sheet.Width - background.Width) / 2, (sheet.Height - background.Height) / 2, background.Width, background.Height);
+						else
+							g.DrawImage(background, 0, 0, sheet.Width, sheet.Height);
+					}
+				}
+
+				Rectangle area = Rectangle.FromLTRB(doc.MarginLeftInPixels, doc.MarginTopInPixels, sheet.Width - doc.MarginRightInPixels, sheet.Height - doc.MarginBottomInPixels);
+				if (doc.EnableHeader)
+				{
+					int height = DrawBand(g, PageText(doc.HeaderText, doc), doc.HeaderFont, doc.HeaderColor, doc.HeaderFormat, area, true, doc.HeaderPadTopInPixels, doc.HeaderPadBottomInPixels, doc.HeaderPadLeftInPixels, doc.HeaderPadRightInPixels);
+					area = Rectangle.FromLTRB(area.Left, area.Top + height, area.Right, area.Bottom);
+				}
+				if (doc.EnableFooter)
+				{
+					area.Height -= DrawBand(g, PageText(doc.FooterText, doc), doc.FooterFont, doc.FooterColor, doc.FooterFormat, area, false, doc.FooterPadTopInPixels, doc.FooterPadBottomInPixels, doc.FooterPadLeftInPixels, doc.FooterPadRightInPixels);
+				}
+
+				// Across fills row by row, Down column by column.
+				int cellWidth = (area.Width - (doc.Columns - 1) * doc.HorizontalSpacingInPixels) / doc.Columns;
+				int cellHeight = (area.Height - (doc.Rows - 1) * doc.VerticleSpacingInPixels) / doc.Rows;
+				for (int index = 0; index < doc.Rows * doc.Columns && files.Count > 0; index++)
+				{
+					int row = doc.Direction == DIRECTION.Across ? index / doc.Columns : index % doc.Rows;
+					int column = doc.Direction == DIRECTION.Across ? index % doc.Columns : index / doc.Rows;
+					Rectangle cell = new Rectangle(area.Left + column * (cellWidth + doc.HorizontalSpacingInPixels), area.Top + row * (cellHeight + doc.VerticleSpacingInPixels), cellWidth, cellHeight);
+					DrawCell(g, files.Dequeue(), cell, doc);
+				}
+			}
+
+			if (doc.RotateOutput90)
+				sheet.RotateFlip(RotateFlipType.Rotate90FlipNone);
+			return sheet;
+		}
+
+		private static string PageText(string text, CSDocument doc)
+		{
+			return text.Replace("%CurrentPage%", "" + doc.CurrentPage).Replace("%TotalPages%", "" + doc.TotalPages);
+		}
+
+		/// <summary>
+		/// Draws a text band at the top or bottom of the area, inside its paddings, and returns the
+		/// band's height.
+		/// </summary>
+		private static int DrawBand(Graphics g, string text, Font font, Color color, StringFormat format, Rectangle area, bool atTop, int padTop, int padBottom, int padLeft, int padRight)
+		{
+			int width = area.Width - padLeft - padRight;
+			int height = (int)Math.Ceiling(g.MeasureString(text, font, width, format).Height);
+			int y = atTop ? area.Top + padTop : area.Bottom - padBottom - height;
+			using (SolidBrush brush = new SolidBrush(color))
+				g.DrawString(text, font, brush, new RectangleF(area.Left + padLeft, y, width, height), format);
+			return height + padTop + padBottom;
+		}
+
+		/// <summary>
+		/// Replaces the caption tokens of the insert menu: the file name in lower case, upper case or
+		/// as on disk, with or without its extension, the image size in pixels and the file size in KB.
+		/// </summary>
+		private static string CaptionText(string text, string file, Size size)
+		{
+			string name = Path.GetFileNameWithoutExtension(file);
+			string ext = Path.GetExtension(file);
+			return text
+				.Replace("%filename.ext%", (name + ext).ToLower()).Replace("%FILENAME.EXT%", (name + ext).ToUpper()).Replace("%Filename.Ext%", name + ext)
+				.Replace("%filename%", name.ToLower()).Replace("%FILENAME%", name.ToUpper()).Replace("%Filename%", name)
+				.Replace("%width%", "" + size.Width).Replace("%height%", "" + size.Height)
+				.Replace("%filesize%", "" + Math.Round(new FileInfo(file).Length / 1024.0));
+		}
+
+		/// <summary>
+		/// Draws one image in its cell, with the caption band at the bottom of the cell.
+		/// </summary>
+		private static void DrawCell(Graphics g, string file, Rectangle cell, CSDocument doc)
+		{
+			using (Image image = Image.FromFile(file))
+			{
+				if (doc.EnableCaption)
+				{
+					cell.Height -= DrawBand(g, CaptionText(doc.CaptionText, file, image.Size), doc.CaptionFont, doc.CaptionColor, doc.CaptionFormat, cell, false, doc.CaptionPadTopInPixels, doc.CaptionPadBottomInPixels, doc.CaptionPadLeftInPixels, doc.CaptionPadRightInPixels);
+				}
+
+				// A landscape image in a portrait cell, or the reverse, is turned to fit.
+				if (doc.BestFit && Math.Sign(image.Width - image.Height) * Math.Sign(cell.Width - cell.Height) < 0)
+					image.RotateFlip(RotateFlipType.Rotate90FlipNone);
+
+				Size size = ImagingTools.ImageSize(image.Size, cell.Size, doc.FillAndTrim ? ImagingTools.IMAGE_SIZE_METHOD.MAXFIT : ImagingTools.IMAGE_SIZE_METHOD.BESTFIT);
+				Rectangle target = new Rectangle(cell.Left + (cell.Width - size.Width) / 2, cell.Top + (cell.Height - size.Height) / 2, size.Width, size.Height);
+				// With FillAndTrim the image overflows the cell and is clipped to it.
+				Rectangle visible = Rectangle.Intersect(target, cell);
+
+				if (doc.AddShadow)
+				{
+					int offset = Math.Max(2, Math.Min(visible.Width, visible.Height) / 40);
+					g.FillRectangle(Brushes.Gray, visible.Left + offset, visible.Top + offset, visible.Width, visible.Height);
+				}
+				g.SetClip(visible);
+				g.DrawImage(image, target);
+				g.ResetClip();
+				if (doc.AddBorder)
+					g.DrawRectangle(Pens.Black, visible.Left, visible.Top, visible.Width - 1, visible.Height - 1);
+			}
 		}
 
 		#endregion
@@ -518,6 +806,7 @@ namespace MileVex
 			this.checkBoxBestFit.Checked		= doc.BestFit;
 			this.checkBoxAddBorder.Checked		= doc.AddBorder;
 			this.checkBoxAddShadow.Checked		= doc.AddShadow;
+			this.checkBoxRotateOutput90.Checked	= doc.RotateOutput90;
 
 			this.comboBoxDirection.Text = System.Enum.GetName(typeof(DIRECTION), doc.Direction);
 
@@ -795,6 +1084,7 @@ namespace MileVex
 				Graphics g = e.Graphics;
 				g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
+				formDocument.CurrentPage = CurrentIndex / (formDocument.Rows * formDocument.Columns) + 1;
 				// copy a list of selected files to work with
 				Queue<string> selectedImages = new Queue<string>();
 				for (int x = 0; x < formDocument.Rows * formDocument.Columns && CurrentIndex < printImageList.Count; x++)
@@ -843,6 +1133,7 @@ namespace MileVex
 			// This runs before the first page of each print or preview pass, so re-running the
 			// preview restarts from the first file.
 			CurrentIndex = 0;
+			formDocument.TotalPages = PagesRequired;
 		}
 
 		private void pageSetupToolStripMenuItem_Click(object sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace MileVex
         TWENTYTWO = 22
     }
     public enum IMAGEPOSITION { Tile, Center, Stretch };
-    public enum DOCUMENT_UNITS { inches, cm, pixels };
+    public enum DOCUMENT_UNITS { INCHES, CENTIMETERS, PIXELS };
     public enum DIRECTION { Across, Down }
     public enum TEXTALIGNMENT { Left, Center, Right };
 
