@@ -31,11 +31,12 @@ namespace MileVex
                 file = value;
                 Text = "EXIF - " + System.IO.Path.GetFileName(file);
                 listViewProperties.Items.Clear();
+                bool bigEndian = BigEndian(file);
                 using (Image image = Image.FromFile(file))
                 {
                     foreach (PropertyItem property in image.PropertyItems)
                     {
-                        listViewProperties.Items.Add("0x" + property.Id.ToString("X4")).SubItems.Add(Decode(property));
+                        listViewProperties.Items.Add("0x" + property.Id.ToString("X4")).SubItems.Add(Decode(property, bigEndian));
                     }
                 }
             }
@@ -45,7 +46,7 @@ namespace MileVex
         /// ASCII (2) is read as text; SHORT (3), LONG (4), RATIONAL (5), SLONG (9) and
         /// SRATIONAL (10) as numbers; any other type is shown as its bytes.
         /// </summary>
-        private static string Decode(PropertyItem property)
+        private static string Decode(PropertyItem property, bool bigEndian)
         {
             byte[] v = property.Value;
             if (property.Type == 2)
@@ -54,6 +55,8 @@ namespace MileVex
             int size = property.Type == 3 ? 2 : property.Type == 4 || property.Type == 9 ? 4 : property.Type == 5 || property.Type == 10 ? 8 : 0;
             if (size == 0)
                 return BitConverter.ToString(v);
+            for (int i = 0; bigEndian && i + Math.Min(size, 4) <= v.Length; i += Math.Min(size, 4))
+                Array.Reverse(v, i, Math.Min(size, 4));
 
             List<string> values = new List<string>();
             for (int i = 0; i + size <= v.Length; i += size)
@@ -68,6 +71,21 @@ namespace MileVex
                 }
             }
             return string.Join(" ", values.ToArray());
+        }
+
+        /// <summary>
+        /// Under Mono, libgdiplus hands the values of a JPEG's EXIF block over in the file's own
+        /// byte order, where GDI+ gives the machine's: a Motorola ("MM") block is then big-endian.
+        /// </summary>
+        private static bool BigEndian(string file)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return false;
+            byte[] head = new byte[65536];
+            int length;
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(file))
+                length = stream.Read(head, 0, head.Length);
+            return Encoding.GetEncoding(28591).GetString(head, 0, length).Contains("Exif\0\0MM");
         }
 
         private void InitializeComponent()

@@ -27,6 +27,11 @@ namespace MileVex.Tests
             return (T)(field != null ? field.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o));
         }
 
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, Any).SetValue(o, value);
+        }
+
         public static object Call(object o, string name, params object[] args)
         {
             Type type = o as Type ?? o.GetType();
@@ -57,19 +62,24 @@ namespace MileVex.Tests
             return form;
         }
 
-        /// <summary>Answers the next modal dialog, from inside its own modal loop.</summary>
-        public static void Answer(Action<Form> act)
+        /// <summary>Answers the next modal dialog of type T, from inside its own modal loop.</summary>
+        public static void Answer<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                T modal = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible);
                 if (modal == null)
                     return;
                 timer.Dispose();
                 act(modal);
             };
             timer.Start();
+        }
+
+        public static void Answer(Action<Form> act)
+        {
+            Answer<Form>(act);
         }
 
         /// <summary>Types a file name into an open or save dialog and accepts it.</summary>
