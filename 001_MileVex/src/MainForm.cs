@@ -65,6 +65,8 @@ namespace MileVex
 			comboBoxBackgroundImage.SelectedIndex = 0;
 
 			InitCaptionContextmenu();
+			// Mono's TextBox shows its own edit menu, not the ContextMenuStrip, until ContextMenu is cleared.
+			textBoxCaption.ContextMenu = textBoxHeader.ContextMenu = textBoxFooter.ContextMenu = null;
 			prtSettings = printDocument1.PrinterSettings;
 			pgSettings = new System.Drawing.Printing.PageSettings(prtSettings);
 

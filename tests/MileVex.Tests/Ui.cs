@@ -62,14 +62,19 @@ namespace MileVex.Tests
             return form;
         }
 
-        /// <summary>Answers the next modal dialog of type T, from inside its own modal loop.</summary>
+        /// <summary>
+        /// Answers the next modal dialog of type T, from inside its own modal loop. It waits half a
+        /// second first: Mono's file dialog deadlocks when its folder or filter changes while its
+        /// thumbnail thread is still at work.
+        /// </summary>
         public static void Answer<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            int seen = 0;
             timer.Tick += (s, e) =>
             {
                 T modal = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible);
-                if (modal == null)
+                if (modal == null || ++seen < 10)
                     return;
                 timer.Dispose();
                 act(modal);
