@@ -55,8 +55,9 @@ namespace MileVex
             int size = property.Type == 3 ? 2 : property.Type == 4 || property.Type == 9 ? 4 : property.Type == 5 || property.Type == 10 ? 8 : 0;
             if (size == 0)
                 return BitConverter.ToString(v);
-            for (int i = 0; bigEndian && i + Math.Min(size, 4) <= v.Length; i += Math.Min(size, 4))
-                Array.Reverse(v, i, Math.Min(size, 4));
+            int unit = Math.Min(size, 4);
+            for (int i = 0; bigEndian && i + unit <= v.Length; i += unit)
+                Array.Reverse(v, i, unit);
 
             List<string> values = new List<string>();
             for (int i = 0; i + size <= v.Length; i += size)
