@@ -125,28 +125,32 @@ namespace MileVex
 		}
 
 		/// <summary>
-		/// One handler serves the font, style and size combos of caption, header and footer. While
-		/// one of the three is still empty or unparseable, the previous font stays.
+		/// One handler serves the font, style and size combos of caption, header and footer. Once the
+		/// document has a font, only the part whose combo changed is replaced, so RestoreForm, which
+		/// sets the three combos one after another, keeps the parts it has not reached yet. While a
+		/// combo is still empty or unparseable, the previous font stays.
 		/// </summary>
 		private void comboBoxCaptionFont_TextChanged(object sender, EventArgs e)
 		{
 			try
 			{
 				if (sender == comboBoxCaptionFont || sender == comboBoxCaptionStyle || sender == comboBoxCaptionSize)
-					formDocument.CaptionFont = NewFont(comboBoxCaptionFont, comboBoxCaptionStyle, comboBoxCaptionSize);
+					formDocument.CaptionFont = NewFont(formDocument.CaptionFont, sender, comboBoxCaptionFont, comboBoxCaptionStyle, comboBoxCaptionSize);
 				else if (sender == comboBoxHeaderFont || sender == comboBoxHeaderStyle || sender == comboBoxHeaderSize)
-					formDocument.HeaderFont = NewFont(comboBoxHeaderFont, comboBoxHeaderStyle, comboBoxHeaderSize);
+					formDocument.HeaderFont = NewFont(formDocument.HeaderFont, sender, comboBoxHeaderFont, comboBoxHeaderStyle, comboBoxHeaderSize);
 				else
-					formDocument.FooterFont = NewFont(comboBoxFooterFont, comboBoxFooterStyle, comboBoxFooterSize);
+					formDocument.FooterFont = NewFont(formDocument.FooterFont, sender, comboBoxFooterFont, comboBoxFooterStyle, comboBoxFooterSize);
 			}
 			catch
 			{
 			}
 		}
 
-		private static Font NewFont(ComboBox family, ComboBox style, ComboBox size)
+		private static Font NewFont(Font old, object sender, ComboBox family, ComboBox style, ComboBox size)
 		{
-			return new Font(family.Text, float.Parse(size.Text), (FontStyle)Enum.Parse(typeof(FontStyle), style.Text));
+			return new Font(old == null || sender == family ? family.Text : old.FontFamily.Name,
+				old == null || sender == size ? float.Parse(size.Text) : old.Size,
+				old == null || sender == style ? (FontStyle)Enum.Parse(typeof(FontStyle), style.Text) : old.Style);
 		}
 
 		private void buttonSwap_Click(object sender, EventArgs e)

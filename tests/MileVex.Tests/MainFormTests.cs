@@ -146,6 +146,10 @@ namespace MileVex.Tests
             File.Delete(preset);
             rows.Value = 2;
             Get<ComboBox>(form, "comboBoxCaptionAlignment").Text = "Left";
+            ComboBox style = Get<ComboBox>(form, "comboBoxCaptionStyle"), size = Get<ComboBox>(form, "comboBoxCaptionSize");
+            Action<string, string> setFont = (s, z) => { style.Text = s; size.Text = z; };
+            Action boldTwenty = () => Assert.Equal(new object[] { "Bold", "20", FontStyle.Bold, 20f }, new object[] { style.Text, size.Text, Doc(form).CaptionFont.Style, Doc(form).CaptionFont.Size });
+            setFont("Bold", "20");
 
             Call(form, "contextMenuStrip1_Opening", null, null);
             Answer(d => Choose(d, preset));
@@ -155,9 +159,11 @@ namespace MileVex.Tests
             Assert.Contains("<DocumentUnit>INCHES</DocumentUnit>", xml);
 
             rows.Value = 7;
+            setFont("Regular", "10");
             Answer(d => { Answer(m => m.DialogResult = DialogResult.Yes); Choose(d, preset); });
             Raise(form, "loadToolStripMenuItem_Click");
             Assert.Equal(2, rows.Value);
+            boldTwenty();
             Assert.Equal(2, Doc(form).Rows);
             Assert.Equal("Left", Get<ComboBox>(form, "comboBoxCaptionAlignment").Text);
 
@@ -166,8 +172,10 @@ namespace MileVex.Tests
             ToolStripItemCollection items = Get<ToolStripMenuItem>(form, "settingsToolStripMenuItem1").DropDownItems;
             Assert.Equal(new[] { "Save...", "Load..." }, items.Cast<ToolStripItem>().Take(2).Select(i => i.Text));
             Answer(m => m.DialogResult = DialogResult.Yes);
+            setFont("Regular", "10");
             items.Cast<ToolStripItem>().First(i => i.Text == "two-rows").PerformClick();
             Assert.Equal(2, rows.Value);
+            boldTwenty();
             File.Delete(preset);
         }
 
@@ -179,6 +187,8 @@ namespace MileVex.Tests
             Get<CheckBox>(form, "checkBoxRotateOutput90").Checked = true;
             Get<TextBox>(form, "textBoxFooter").Text = "%CurrentPage%";
             Get<ComboBox>(form, "comboBoxUnits").Text = "CENTIMETERS";
+            Get<ComboBox>(form, "comboBoxHeaderStyle").Text = "Bold";
+            Get<ComboBox>(form, "comboBoxHeaderSize").Text = "20";
             form.Show();
             form.Close();
 
@@ -189,6 +199,7 @@ namespace MileVex.Tests
             Assert.Equal("CENTIMETERS", Get<ComboBox>(next, "comboBoxUnits").Text);
             Assert.Equal("21.59", Get<TextBox>(next, "textBoxDocumentWidth").Text);
             Assert.Equal(DOCUMENT_UNITS.CENTIMETERS, Doc(next).DocumentUnit);
+            Assert.Equal(new object[] { "Bold", "20", FontStyle.Bold, 20f }, new object[] { Get<ComboBox>(next, "comboBoxHeaderStyle").Text, Get<ComboBox>(next, "comboBoxHeaderSize").Text, Doc(next).HeaderFont.Style, Doc(next).HeaderFont.Size });
             File.Delete(Get<string>(next, "StartUpXml"));
         }
     }
