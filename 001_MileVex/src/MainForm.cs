@@ -498,6 +498,8 @@ namespace MileVex
 				if (doc.AddShadow)
 				{
 					int offset = Math.Max(2, Math.Min(visible.Width, visible.Height) / 40);
+					// The shadow stays out of the caption band below the cell.
+					g.SetClip(new Rectangle(cell.Left, cell.Bottom, cell.Width + offset, doc.EnableCaption ? offset : 0), System.Drawing.Drawing2D.CombineMode.Exclude);
 					g.FillRectangle(Brushes.Gray, visible.Left + offset, visible.Top + offset, visible.Width, visible.Height);
 				}
 				g.SetClip(visible);

@@ -149,6 +149,14 @@ namespace MileVex.Tests
             Near(Color.Black, framed.GetPixel(50, 25));
             Near(Color.Gray, framed.GetPixel(50, 76));
             Near(Colors[0], framed.GetPixel(50, 50));
+
+            doc.EnableCaption = doc.FillAndTrim = true;
+            doc.CaptionText = "x";
+            doc.CaptionFont = SystemFonts.DefaultFont;
+            doc.CaptionFormat = new StringFormat();
+            Bitmap captioned = Sheet(doc, wide);
+            int border = Enumerable.Range(50, 50).First(y => captioned.GetPixel(50, y).GetBrightness() < 0.2);
+            Near(Color.White, captioned.GetPixel(50, border + 1));
         }
 
         [Fact]
