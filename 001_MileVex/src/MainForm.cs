@@ -1063,6 +1063,8 @@ namespace MileVex
 		private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			printDocument1.DefaultPageSettings = pgSettings;
+			// Mono leaves the last pass's print controller on the document, so each pass starts from a fresh one.
+			printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 			// The print list is a snapshot of the list view taken when printing starts.
 			printImageList = XTools.ListViewTagToArrayList( ref this.listView1 );
 			// Printing restarts from the first file. BeginPrint also resets it, so preview
@@ -1074,6 +1076,8 @@ namespace MileVex
 		private void printToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			printDocument1.DefaultPageSettings = pgSettings;
+			// Mono leaves the last pass's print controller on the document, so each pass starts from a fresh one.
+			printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
 			printImageList	= XTools.ListViewTagToArrayList( ref this.listView1 );
 			CurrentIndex	= 0;
 			

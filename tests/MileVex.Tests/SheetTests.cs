@@ -192,5 +192,20 @@ namespace MileVex.Tests
                 Near(Colors[6], page.GetPixel(155, 250));
             }
         }
+
+        [Fact]
+        public void Print_and_print_preview_each_do_their_own_job_in_any_order()
+        {
+            using MainForm form = FormWithFiles(out _);
+            PrintDocument document = Get<PrintDocument>(form, "printDocument1");
+            List<bool> previewed = new List<bool>();
+            document.PrintPage += (s, e) => previewed.Add(document.PrintController.IsPreview);
+            foreach (string menu in new[] { "printPreviewToolStripMenuItem_Click", "printToolStripMenuItem_Click", "printPreviewToolStripMenuItem_Click" })
+            {
+                Answer(d => { if (d is PrintPreviewDialog) d.Close(); else d.DialogResult = DialogResult.OK; });
+                Raise(form, menu);
+            }
+            Assert.Equal(new[] { true, true, false, false, true, true }, previewed);
+        }
     }
 }
