@@ -502,7 +502,7 @@ namespace MileVex
         /// <summary>
         /// This is the resolution expressed per inch, whichever unit it was entered in. Only the
         /// exact string "pixels/inch" is taken as already per inch; any other ResolutionUnit,
-        /// including null, is divided by 0.4. Example: 120 gives 300.
+        /// including null, is multiplied by 2.54. Example: 118.11 gives 300.
         /// </summary>
         [XmlIgnore]
         public float ResolutionInPerInch
@@ -517,13 +517,13 @@ namespace MileVex
                 {
                     // The result is rounded to 2 decimals, so later pixel conversions multiply by
                     // the rounded value, not the exact quotient.
-                    return (float)Math.Round((this.Resolution / .4f), 2);
+                    return (float)Math.Round((this.Resolution * 2.54f), 2);
                 }
             }
         }
         /// <summary>
-        /// This is the resolution expressed per centimetre. A "pixels/inch" value is multiplied by
-        /// 0.4, so 300 gives 120. Any other unit string is used as is, rounded to 2 decimals.
+        /// This is the resolution expressed per centimetre. A "pixels/inch" value is divided by
+        /// 2.54, so 300 gives 118.11. Any other unit string is used as is, rounded to 2 decimals.
         /// </summary>
         [XmlIgnore]
         public float ResolutionInPerCm
@@ -532,7 +532,7 @@ namespace MileVex
             {
                 if (this.ResolutionUnit == "pixels/inch")
                 {
-                    return (float)Math.Round((this.Resolution * .4f), 2);
+                    return (float)Math.Round((this.Resolution / 2.54f), 2);
                 }
                 else
                 {

@@ -26,13 +26,13 @@ namespace MileVex.Tests
             CSDocument doc = new CSDocument { DocumentUnit = DOCUMENT_UNITS.INCHES, DocumentWidth = 8.5f, Resolution = 300, ResolutionUnit = "pixels/inch", MarginTop = 0.1f };
             Assert.Equal(2550, doc.DocumentWidthInPixels);
             Assert.Equal(30, doc.MarginTopInPixels);
-            Assert.Equal(120, doc.ResolutionInPerCm);
+            Assert.Equal(118.11f, doc.ResolutionInPerCm);
 
             doc.DocumentUnit = DOCUMENT_UNITS.CENTIMETERS;
             doc.ResolutionUnit = "pixels/cm";
-            doc.Resolution = 120;
+            doc.Resolution = 118.11f;
             doc.CaptionPadTop = 0.5f;
-            Assert.Equal(60, doc.CaptionPadTopInPixels);
+            Assert.Equal(59, doc.CaptionPadTopInPixels);
             Assert.Equal(300, doc.ResolutionInPerInch);
 
             doc.DocumentUnit = DOCUMENT_UNITS.PIXELS;

@@ -70,7 +70,7 @@ namespace MileVex.Tests
             Assert.Equal(2550, doc.DocumentWidthInPixels);
 
             Get<ComboBox>(form, "comboBoxUnits").Text = "CENTIMETERS";
-            Assert.Equal("21.25", width.Text);
+            Assert.Equal("21.59", width.Text);
             Assert.Equal(2550, doc.DocumentWidthInPixels);
 
             Get<ComboBox>(form, "comboBoxResolutionUnits").Text = "pixels/cm";
