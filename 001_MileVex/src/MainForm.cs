@@ -1106,9 +1106,9 @@ namespace MileVex
 				}
 
 				Image image = GenerateContact( selectedImages, formDocument );
-				// rotate it if need be
+				// rotate it if need be: a portrait sheet on a landscape page, or a landscape sheet on a portrait page
 
-				if (e.PageSettings.Landscape)
+				if (e.PageSettings.Landscape == image.Width < image.Height)
 				{
 					if (image.Width < image.Height)
 					{

@@ -191,6 +191,22 @@ namespace MileVex.Tests
                 Assert.Equal(new object[] { 7, false, 2 }, new object[] { Get<int>(form, "CurrentIndex"), e.HasMorePages, Doc(form).CurrentPage });
                 Near(Colors[6], page.GetPixel(155, 250));
             }
+
+            // An 11 x 8.5 in sheet fills a landscape page as it is and a portrait page turned.
+            Get<TextBox>(form, "textBoxDocumentWidth").Text = "11";
+            Get<TextBox>(form, "textBoxDocumentHeight").Text = "8.5";
+            foreach (bool landscape in new[] { true, false })
+            {
+                Set(form, "CurrentIndex", 0);
+                using (Bitmap page = landscape ? new Bitmap(1100, 850) : new Bitmap(850, 1100))
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    Rectangle bounds = new Rectangle(Point.Empty, page.Size);
+                    Call(form, "printDocument1_PrintPage", null, new PrintPageEventArgs(g, bounds, bounds, new PageSettings(new PrinterSettings()) { Landscape = landscape }));
+                    Assert.Equal(255, page.GetPixel(20, 20).A);
+                    Assert.Equal(255, page.GetPixel(page.Width - 20, page.Height - 20).A);
+                }
+            }
         }
 
         [Fact]
