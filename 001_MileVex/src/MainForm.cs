@@ -73,9 +73,10 @@ namespace MileVex
 			if (File.Exists(StartUpXml))
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(CSDocument));
-				TextReader reader = new StreamReader(StartUpXml);
-				formDocument = (CSDocument)serializer.Deserialize(reader);
-				reader.Close();
+				using (TextReader reader = new StreamReader(StartUpXml))
+				{
+					formDocument = (CSDocument)serializer.Deserialize(reader);
+				}
 				RestoreForm(formDocument);
 			}
 			UpdateStatus();
@@ -697,11 +698,17 @@ namespace MileVex
 			if ( openDlg.ShowDialog() == DialogResult.OK && MessageBox.Show("Are you sure you want to load these settings?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(CSDocument));
-				TextReader reader = new StreamReader(openDlg.FileName);
-				// The loaded preset replaces formDocument entirely. RestoreForm then pushes the
-				// loaded values back into the controls.
-				formDocument = (CSDocument)serializer.Deserialize(reader);
-				reader.Close();
+				try {
+					using (TextReader reader = new StreamReader(openDlg.FileName))
+					{
+						// The loaded preset replaces formDocument entirely. RestoreForm then pushes the
+						// loaded values back into the controls.
+						formDocument = (CSDocument)serializer.Deserialize(reader);
+					}
+				} catch (InvalidOperationException) {
+					MessageBox.Show(this, "Failed loading settings", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				RestoreForm(formDocument);
 			}
 		}
@@ -921,9 +928,15 @@ namespace MileVex
 			if ( MessageBox.Show("Are you sure you want to load these settings?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(CSDocument));
-				TextReader reader = new StreamReader(file);
-				formDocument = (CSDocument)serializer.Deserialize(reader);
-				reader.Close();
+				try {
+					using (TextReader reader = new StreamReader(file))
+					{
+						formDocument = (CSDocument)serializer.Deserialize(reader);
+					}
+				} catch (InvalidOperationException) {
+					MessageBox.Show(this, "Failed loading settings", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				RestoreForm(formDocument);
 			}
 		}

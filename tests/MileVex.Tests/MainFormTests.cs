@@ -177,6 +177,17 @@ namespace MileVex.Tests
             Assert.Equal(2, rows.Value);
             boldTwenty();
             File.Delete(preset);
+
+            // A file that is not a sheet's settings is refused with a message by both, and the form keeps its settings.
+            string other = Path.Combine(Application.StartupPath, "Presets", "other.xml");
+            File.WriteAllText(other, "<Other/>");
+            Answer(d => { Answer(m => { Answer(e => e.Close()); m.DialogResult = DialogResult.Yes; }); Choose(d, other); });
+            Raise(form, "loadToolStripMenuItem_Click");
+            Call(form, "contextMenuStrip1_Opening", null, null);
+            Answer(m => { Answer(e => e.Close()); m.DialogResult = DialogResult.Yes; });
+            items.Cast<ToolStripItem>().First(i => i.Text == "other").PerformClick();
+            Assert.Equal(2, Doc(form).Rows);
+            File.Delete(other);
         }
 
         [Fact]
