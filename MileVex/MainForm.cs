@@ -908,17 +908,17 @@ namespace MileVex
 				foreach ( string file in files )
 				{
 					ToolStripMenuItem item = new ToolStripMenuItem();
-					// The menu shows the name without its extension. tsmi_Click rebuilds the path
-					// by appending ".xml", so presets with other extensions will not resolve to
-					// their file.
+					// The menu shows the name without its extension. presetToolStripMenuItem_Click
+					// rebuilds the path by appending ".xml", so presets with other extensions will
+					// not resolve to their file.
 					item.Text = Path.GetFileNameWithoutExtension(file);
-					item.Click += new EventHandler(this.tsmi_Click);
+					item.Click += new EventHandler(this.presetToolStripMenuItem_Click);
 					this.settingsToolStripMenuItem1.DropDownItems.Add( item );
 				}
 			}
 		}
 
-		private void tsmi_Click(object sender, EventArgs e)
+		private void presetToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
 			string path = Application.StartupPath + @"\Presets";
@@ -954,7 +954,7 @@ namespace MileVex
 		/// <summary>
 		/// Removes the selected items from the ListView.
 		/// </summary>
-		private void clearListToolStripMenuItem_Click(object sender, EventArgs e)
+		private void removeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// Removing an item also removes it from SelectedItems while the loop runs.
 			foreach ( ListViewItem item in listView1.SelectedItems )
@@ -1006,7 +1006,7 @@ namespace MileVex
 			}
 		}
 
-		private void filenameToolStripMenuItem_Click(object sender, EventArgs e)
+		private void menu_InsertIntoCaption(object sender, EventArgs e)
 		{
 			ToolStripMenuItem item = sender as ToolStripMenuItem;
 			this.textBoxCaption.Paste(item.Text);
@@ -1030,15 +1030,15 @@ namespace MileVex
 			this.insertToolStripMenuItem.DropDownItems.Clear();
 			// Each entry pastes its own text as a placeholder token into the caption at the
 			// cursor.
-			this.insertToolStripMenuItem.DropDownItems.Add("%filename%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%filename.ext%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%FILENAME%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%FILENAME.EXT%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%Filename%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%Filename.Ext%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%width%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%height%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
-			this.insertToolStripMenuItem.DropDownItems.Add("%filesize%", null, new System.EventHandler(this.filenameToolStripMenuItem_Click));
+			this.insertToolStripMenuItem.DropDownItems.Add("%filename%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%filename.ext%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%FILENAME%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%FILENAME.EXT%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%Filename%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%Filename.Ext%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%width%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%height%", null, new System.EventHandler(this.menu_InsertIntoCaption));
+			this.insertToolStripMenuItem.DropDownItems.Add("%filesize%", null, new System.EventHandler(this.menu_InsertIntoCaption));
 
 			// insert into footer for total pages / current page
 			this.insertToolStripMenuItem1.DropDownItems.Add("%CurrentPage%", null, new System.EventHandler(this.menu_InsertIntoFooter));

@@ -50,7 +50,7 @@ namespace MileVex.Tests
             Assert.Equal(7, list.SelectedItems.Count);
             foreach (ListViewItem item in list.Items)
                 item.Selected = item.Index == 6;
-            Raise(form, "clearListToolStripMenuItem_Click");
+            Raise(form, "removeToolStripMenuItem_Click");
             Assert.Equal(files.Take(6), list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
             Assert.Equal("6 files, 1 pages", count.Text);
         }
