@@ -18,8 +18,7 @@ namespace MileVex
         /// whole numbers. Math.Round with digits uses round-half-to-even: 2.5 gives 2 and 3.5 gives
         /// 4.
         /// </summary>
-        private const int PIXELS_TO_INCHES = 0;
-        private const int PIXELS_TO_CENTIMETERS = 0;
+        private const int PIXEL_DECIMALS = 0;
 
         /// <summary>
         /// Paging state is runtime-only and never written to XML.
@@ -110,11 +109,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.CaptionPadTop * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.CaptionPadTop * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.CaptionPadTop * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.CaptionPadTop * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.CaptionPadTop), 0);
+                        return (int)Math.Round((this.CaptionPadTop), PIXEL_DECIMALS);
                 }
             }
         }
@@ -126,11 +125,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.CaptionPadBottom * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.CaptionPadBottom * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.CaptionPadBottom * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.CaptionPadBottom * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.CaptionPadBottom), 0);
+                        return (int)Math.Round((this.CaptionPadBottom), PIXEL_DECIMALS);
                 }
             }
         }
@@ -142,11 +141,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.CaptionPadLeft * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.CaptionPadLeft * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.CaptionPadLeft * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.CaptionPadLeft * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.CaptionPadLeft), 0);
+                        return (int)Math.Round((this.CaptionPadLeft), PIXEL_DECIMALS);
                 }
             }
         }
@@ -158,11 +157,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.CaptionPadRight * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.CaptionPadRight * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.CaptionPadRight * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.CaptionPadRight * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.CaptionPadRight), 0);
+                        return (int)Math.Round((this.CaptionPadRight), PIXEL_DECIMALS);
                 }
             }
         }
@@ -232,11 +231,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.HeaderPadTop * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.HeaderPadTop * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.HeaderPadTop * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.HeaderPadTop * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.HeaderPadTop), 0);
+                        return (int)Math.Round((this.HeaderPadTop), PIXEL_DECIMALS);
                 }
             }
         }
@@ -248,11 +247,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.HeaderPadBottom * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.HeaderPadBottom * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.HeaderPadBottom * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.HeaderPadBottom * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.HeaderPadBottom), 0);
+                        return (int)Math.Round((this.HeaderPadBottom), PIXEL_DECIMALS);
                 }
             }
         }
@@ -264,11 +263,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.HeaderPadLeft * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.HeaderPadLeft * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.HeaderPadLeft * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.HeaderPadLeft * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.HeaderPadLeft), 0);
+                        return (int)Math.Round((this.HeaderPadLeft), PIXEL_DECIMALS);
                 }
             }
         }
@@ -280,11 +279,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.HeaderPadRight * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.HeaderPadRight * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.HeaderPadRight * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.HeaderPadRight * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.HeaderPadRight), 0);
+                        return (int)Math.Round((this.HeaderPadRight), PIXEL_DECIMALS);
                 }
             }
         }
@@ -353,11 +352,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.FooterPadTop * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.FooterPadTop * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.FooterPadTop * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.FooterPadTop * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.FooterPadTop), 0);
+                        return (int)Math.Round((this.FooterPadTop), PIXEL_DECIMALS);
                 }
             }
         }
@@ -369,11 +368,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.FooterPadBottom * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.FooterPadBottom * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.FooterPadBottom * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.FooterPadBottom * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.FooterPadBottom), 0);
+                        return (int)Math.Round((this.FooterPadBottom), PIXEL_DECIMALS);
                 }
             }
         }
@@ -385,11 +384,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.FooterPadLeft * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.FooterPadLeft * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.FooterPadLeft * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.FooterPadLeft * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.FooterPadLeft), 0);
+                        return (int)Math.Round((this.FooterPadLeft), PIXEL_DECIMALS);
                 }
             }
         }
@@ -401,11 +400,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.FooterPadRight * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.FooterPadRight * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.FooterPadRight * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.FooterPadRight * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.FooterPadRight), 0);
+                        return (int)Math.Round((this.FooterPadRight), PIXEL_DECIMALS);
                 }
             }
         }
@@ -467,15 +466,15 @@ namespace MileVex
             {
                 if (this.DocumentUnit == DOCUMENT_UNITS.PIXELS)
                 {
-                    return (int)Math.Round(this.DocumentWidth, 0);
+                    return (int)Math.Round(this.DocumentWidth, PIXEL_DECIMALS);
                 }
                 else if (this.DocumentUnit == DOCUMENT_UNITS.INCHES)
                 {
-                    return (int)Math.Round(this.DocumentWidth * this.ResolutionInPerInch, PIXELS_TO_INCHES);
+                    return (int)Math.Round(this.DocumentWidth * this.ResolutionInPerInch, PIXEL_DECIMALS);
                 }
                 else
                 {
-                    return (int)(Math.Round(this.DocumentWidth * this.ResolutionInPerCm, PIXELS_TO_CENTIMETERS));
+                    return (int)(Math.Round(this.DocumentWidth * this.ResolutionInPerCm, PIXEL_DECIMALS));
                 }
             }
         }
@@ -487,15 +486,15 @@ namespace MileVex
             {
                 if (this.DocumentUnit == DOCUMENT_UNITS.PIXELS)
                 {
-                    return (int)Math.Round(this.DocumentHeight, 0);
+                    return (int)Math.Round(this.DocumentHeight, PIXEL_DECIMALS);
                 }
                 else if (this.DocumentUnit == DOCUMENT_UNITS.INCHES)
                 {
-                    return (int)Math.Round(this.DocumentHeight * this.ResolutionInPerInch, PIXELS_TO_INCHES);
+                    return (int)Math.Round(this.DocumentHeight * this.ResolutionInPerInch, PIXEL_DECIMALS);
                 }
                 else
                 {
-                    return (int)(Math.Round(this.DocumentHeight * this.ResolutionInPerCm, PIXELS_TO_CENTIMETERS));
+                    return (int)(Math.Round(this.DocumentHeight * this.ResolutionInPerCm, PIXEL_DECIMALS));
                 }
             }
         }
@@ -558,11 +557,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.MarginTop * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.MarginTop * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.MarginTop * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.MarginTop * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.MarginTop), 0);
+                        return (int)Math.Round((this.MarginTop), PIXEL_DECIMALS);
                 }
             }
         }
@@ -574,11 +573,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.MarginBottom * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.MarginBottom * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.MarginBottom * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.MarginBottom * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.MarginBottom), 0);
+                        return (int)Math.Round((this.MarginBottom), PIXEL_DECIMALS);
                 }
             }
         }
@@ -590,11 +589,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.MarginLeft * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.MarginLeft * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.MarginLeft * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.MarginLeft * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.MarginLeft), 0);
+                        return (int)Math.Round((this.MarginLeft), PIXEL_DECIMALS);
                 }
             }
         }
@@ -606,11 +605,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.MarginRight * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.MarginRight * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.MarginRight * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.MarginRight * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.MarginRight), 0);
+                        return (int)Math.Round((this.MarginRight), PIXEL_DECIMALS);
                 }
             }
         }
@@ -634,11 +633,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.HorizontalSpacing * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.HorizontalSpacing * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.HorizontalSpacing * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.HorizontalSpacing * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.HorizontalSpacing), 0);
+                        return (int)Math.Round((this.HorizontalSpacing), PIXEL_DECIMALS);
                 }
             }
         }
@@ -650,11 +649,11 @@ namespace MileVex
                 switch (this.DocumentUnit)
                 {
                     case DOCUMENT_UNITS.CENTIMETERS:
-                        return (int)Math.Round((this.VerticleSpacing * this.ResolutionInPerCm), PIXELS_TO_CENTIMETERS);
+                        return (int)Math.Round((this.VerticleSpacing * this.ResolutionInPerCm), PIXEL_DECIMALS);
                     case DOCUMENT_UNITS.INCHES:
-                        return (int)Math.Round((this.VerticleSpacing * this.ResolutionInPerInch), PIXELS_TO_INCHES);
+                        return (int)Math.Round((this.VerticleSpacing * this.ResolutionInPerInch), PIXEL_DECIMALS);
                     default:
-                        return (int)Math.Round((this.VerticleSpacing), 0);
+                        return (int)Math.Round((this.VerticleSpacing), PIXEL_DECIMALS);
                 }
             }
         }
