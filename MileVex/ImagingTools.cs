@@ -41,16 +41,16 @@ namespace MileVex
                     // The larger ratio sets the scale, so the result fits entirely inside the box.
                     // For example, 400x200 into 200x200 gives ratios 2 and 1, so the scale is 0.5
                     // and the result is 200x100.
-                    double dmaxbestfit = Math.Max(((double)Original_Size.Width) / ((double)Maximum_Size.Width), ((double)(Original_Size.Height)) / ((double)Maximum_Size.Height));
-                    float fMaxbestfit = 1F / (float)dmaxbestfit;
-                    return new System.Drawing.Size((int)Math.Round(Original_Size.Width * fMaxbestfit, 0), (int)Math.Round(Original_Size.Height * fMaxbestfit, 0));
+                    double largerRatio = Math.Max((double)Original_Size.Width / Maximum_Size.Width, (double)Original_Size.Height / Maximum_Size.Height);
+                    float bestFitScale = 1F / (float)largerRatio;
+                    return new System.Drawing.Size((int)Math.Round(Original_Size.Width * bestFitScale, 0), (int)Math.Round(Original_Size.Height * bestFitScale, 0));
                 case IMAGE_SIZE_METHOD.MAXFIT:
                     // The smaller ratio sets the scale, so the result fills the box and one side
                     // may spill over. The same 400x200 into 200x200 gives scale 1 and stays
                     // 400x200.
-                    double dminbestfit = Math.Min(((double)Original_Size.Width) / ((double)Maximum_Size.Width), ((double)(Original_Size.Height)) / ((double)Maximum_Size.Height));
-                    float fMinbestfit = 1F / (float)dminbestfit;
-                    return new System.Drawing.Size((int)Math.Round(Original_Size.Width * fMinbestfit, 0), (int)Math.Round(Original_Size.Height * fMinbestfit, 0));
+                    double smallerRatio = Math.Min((double)Original_Size.Width / Maximum_Size.Width, (double)Original_Size.Height / Maximum_Size.Height);
+                    float maxFitScale = 1F / (float)smallerRatio;
+                    return new System.Drawing.Size((int)Math.Round(Original_Size.Width * maxFitScale, 0), (int)Math.Round(Original_Size.Height * maxFitScale, 0));
                 default:
                     return Original_Size;
             }
