@@ -172,18 +172,18 @@ namespace MileVex
 		{
 			// The sender is expected to be a TextBox. The as-cast yields null for any other
 			// sender.
-			TextBox TB = sender as TextBox;
+			TextBox textBox = sender as TextBox;
 
 			try
 			{
-				float val = float.Parse(TB.Text);
+				float val = float.Parse(textBox.Text);
 				// Rewriting Text raises TextChanged again. The document therefore receives the
 				// clamped value, not the negative one typed.
-				TB.Text = (val < 0 ? "" + 0: ""+val);
+				textBox.Text = val < 0 ? "0" : "" + val;
 			}
 			catch
 			{
-				TB.Text = "0";
+				textBox.Text = "0";
 			}
 		}
 		#endregion

@@ -251,8 +251,6 @@ namespace MileVex
 			Dictionary<string, string> parameters = args[2] as Dictionary<string, string>;
 			Queue<string> selectedImages	= args[3] as Queue<string>;
 
-			string fn = fileName;
-
 			// find the JPEG encoder
 			ImageCodecInfo[] info = ImageCodecInfo.GetImageEncoders();
 			ImageCodecInfo encoder = null;
@@ -321,8 +319,8 @@ namespace MileVex
 				Image image = GenerateContact(currentPageFiles, document);
 
 				// now save the picture
-				string fname		= fn.Substring(0, fn.LastIndexOf('.'));
-				string extension	= fn.Substring(fn.LastIndexOf('.'));
+				string fname		= fileName.Substring(0, fileName.LastIndexOf('.'));
+				string extension	= fileName.Substring(fileName.LastIndexOf('.'));
 
 				if (ImageType == "JPEG")
 				{
@@ -747,8 +745,7 @@ namespace MileVex
 			this.comboBoxCaptionSize.Text = "" + doc.CaptionFont.Size;
 			panelCaptionColor.BackColor = doc.CaptionColor;
 
-			StringAlignment Align = doc.CaptionFormat.Alignment;
-			switch ( Align )
+			switch ( doc.CaptionFormat.Alignment )
 			{
 				case StringAlignment.Near:
 					this.comboBoxCaptionAlignment.Text = "Left";
@@ -770,8 +767,7 @@ namespace MileVex
 			this.comboBoxHeaderSize.Text = "" + doc.HeaderFont.Size;
 			panelHeaderColor.BackColor = doc.HeaderColor;
 
-			Align = doc.HeaderFormat.Alignment;
-			switch ( Align )
+			switch ( doc.HeaderFormat.Alignment )
 			{
 				case StringAlignment.Near:
 					this.comboBoxHeaderAlignment.Text = "Left";
@@ -865,10 +861,10 @@ namespace MileVex
 			get
 			{
 				// This is the number of cells per sheet.
-				int pages		= (int)numericUpDownRows.Value * (int)numericUpDownColumns.Value;
+				int cellsPerSheet	= (int)numericUpDownRows.Value * (int)numericUpDownColumns.Value;
 				// Pages are rounded up. For example, 10 files at 3 × 3 = 9 per sheet needs 2
 				// pages, and an empty list needs 0.
-				return (int)Math.Ceiling((double)listView1.Items.Count / (double)pages);
+				return (int)Math.Ceiling((double)listView1.Items.Count / cellsPerSheet);
 			}
 		}
 
@@ -1135,7 +1131,7 @@ namespace MileVex
 				}
 
 				// resize it
-				Size sizeOfImage = new Size((int)Math.Round((double)(100 / image.HorizontalResolution * image.Width), 0),(int)Math.Round((double)(100 / image.VerticalResolution * image.Height), 0));
+				Size sizeOfImage = new Size((int)Math.Round(100 / image.HorizontalResolution * image.Width, 0),(int)Math.Round(100 / image.VerticalResolution * image.Height, 0));
 				
 				// find the center
 				Point point = new Point(e.PageBounds.Width / 2 - sizeOfImage.Width / 2, e.PageBounds.Height / 2 - sizeOfImage.Height / 2);
