@@ -74,27 +74,27 @@ namespace MileVex {
                         textBoxFooterPadLeft.Text = "" + Math.Round((formDocument.FooterPadLeft * formDocument.ResolutionInPerInch), 0);
                         textBoxFooterPadRight.Text = "" + Math.Round((formDocument.FooterPadRight * formDocument.ResolutionInPerInch), 0);
                     } else if (newUnit == DOCUMENT_UNITS.CENTIMETERS) {
-                        float in2cm = 1f / 2.54f;
-                        textBoxDocumentWidth.Text = "" + Math.Round(formDocument.DocumentWidth / in2cm, 2);
-                        textBoxDocumentHeight.Text = "" + Math.Round(formDocument.DocumentHeight / in2cm, 2);
-                        textBoxMarginTop.Text = "" + Math.Round(formDocument.MarginTop / in2cm, 2);
-                        textBoxMarginBottom.Text = "" + Math.Round(formDocument.MarginBottom / in2cm, 2);
-                        textBoxMarginLeft.Text = "" + Math.Round(formDocument.MarginLeft / in2cm, 2);
-                        textBoxMarginRight.Text = "" + Math.Round(formDocument.MarginRight / in2cm, 2);
-                        textBoxHorizontalSpacing.Text = "" + Math.Round(formDocument.HorizontalSpacing / in2cm, 2);
-                        textBoxVerticleSpacing.Text = "" + Math.Round(formDocument.VerticleSpacing / in2cm, 2);
-                        textBoxCaptionPadTop.Text = "" + Math.Round(formDocument.CaptionPadTop / in2cm, 2);
-                        textBoxCaptionPadBottom.Text = "" + Math.Round(formDocument.CaptionPadBottom / in2cm, 2);
-                        textBoxCaptionPadLeft.Text = "" + Math.Round(formDocument.CaptionPadLeft / in2cm, 2);
-                        textBoxCaptionPadRight.Text = "" + Math.Round(formDocument.CaptionPadRight / in2cm, 2);
-                        textBoxHeaderPadTop.Text = "" + Math.Round(formDocument.HeaderPadTop / in2cm, 2);
-                        textBoxHeaderPadBottom.Text = "" + Math.Round(formDocument.HeaderPadBottom / in2cm, 2);
-                        textBoxHeaderPadLeft.Text = "" + Math.Round(formDocument.HeaderPadLeft / in2cm, 2);
-                        textBoxHeaderPadRight.Text = "" + Math.Round(formDocument.HeaderPadRight / in2cm, 2);
-                        textBoxFooterPadTop.Text = "" + Math.Round(formDocument.FooterPadTop / in2cm, 2);
-                        textBoxFooterPadBottom.Text = "" + Math.Round(formDocument.FooterPadBottom / in2cm, 2);
-                        textBoxFooterPadLeft.Text = "" + Math.Round(formDocument.FooterPadLeft / in2cm, 2);
-                        textBoxFooterPadRight.Text = "" + Math.Round(formDocument.FooterPadRight / in2cm, 2);
+                        float cm2in = 1f / 2.54f;
+                        textBoxDocumentWidth.Text = "" + Math.Round(formDocument.DocumentWidth / cm2in, 2);
+                        textBoxDocumentHeight.Text = "" + Math.Round(formDocument.DocumentHeight / cm2in, 2);
+                        textBoxMarginTop.Text = "" + Math.Round(formDocument.MarginTop / cm2in, 2);
+                        textBoxMarginBottom.Text = "" + Math.Round(formDocument.MarginBottom / cm2in, 2);
+                        textBoxMarginLeft.Text = "" + Math.Round(formDocument.MarginLeft / cm2in, 2);
+                        textBoxMarginRight.Text = "" + Math.Round(formDocument.MarginRight / cm2in, 2);
+                        textBoxHorizontalSpacing.Text = "" + Math.Round(formDocument.HorizontalSpacing / cm2in, 2);
+                        textBoxVerticleSpacing.Text = "" + Math.Round(formDocument.VerticleSpacing / cm2in, 2);
+                        textBoxCaptionPadTop.Text = "" + Math.Round(formDocument.CaptionPadTop / cm2in, 2);
+                        textBoxCaptionPadBottom.Text = "" + Math.Round(formDocument.CaptionPadBottom / cm2in, 2);
+                        textBoxCaptionPadLeft.Text = "" + Math.Round(formDocument.CaptionPadLeft / cm2in, 2);
+                        textBoxCaptionPadRight.Text = "" + Math.Round(formDocument.CaptionPadRight / cm2in, 2);
+                        textBoxHeaderPadTop.Text = "" + Math.Round(formDocument.HeaderPadTop / cm2in, 2);
+                        textBoxHeaderPadBottom.Text = "" + Math.Round(formDocument.HeaderPadBottom / cm2in, 2);
+                        textBoxHeaderPadLeft.Text = "" + Math.Round(formDocument.HeaderPadLeft / cm2in, 2);
+                        textBoxHeaderPadRight.Text = "" + Math.Round(formDocument.HeaderPadRight / cm2in, 2);
+                        textBoxFooterPadTop.Text = "" + Math.Round(formDocument.FooterPadTop / cm2in, 2);
+                        textBoxFooterPadBottom.Text = "" + Math.Round(formDocument.FooterPadBottom / cm2in, 2);
+                        textBoxFooterPadLeft.Text = "" + Math.Round(formDocument.FooterPadLeft / cm2in, 2);
+                        textBoxFooterPadRight.Text = "" + Math.Round(formDocument.FooterPadRight / cm2in, 2);
                     }
                 } else if (formDocument.DocumentUnit == DOCUMENT_UNITS.CENTIMETERS) {
                     if (newUnit == DOCUMENT_UNITS.PIXELS) {
